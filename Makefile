@@ -9,7 +9,11 @@ bin/PropertyEditor.dll: src/*.cs
 bin/Example.exe: bin/PropertyEditor.dll example/*.cs
 	$(MCS) -t:winexe -r:$^
 
-test: all
+bin/Tests.exe: bin/PropertyEditor.dll tests/*.cs
+	$(MCS) -r:$^
+
+test: all bin/Tests.exe
+	timeout 120 xvfb-run -a mono bin/Tests.exe
 
 run: all
 	mono bin/Example.exe
