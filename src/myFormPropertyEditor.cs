@@ -53,9 +53,8 @@ namespace PropertyEditor
                     myControl.MonthCalendar1.SelectionStart = dt;
                     myControl.MonthCalendar1.SelectionEnd = dt;
                 }
-                // iPos is always below the length here, so this cannot overflow. A trailing space
-                // gives an empty second box.
-                myControl.TextBox2.Text = strValue.Substring(checked(iPos + 1));
+                // A trailing space gives an empty second box.
+                myControl.TextBox2.Text = strValue.Substring(iPos + 1);
             }
             else
             {
