@@ -72,7 +72,7 @@ namespace PropertyEditor
                 return OldValue;
 
             // Return the old value if Edit was cancelled.
-            if (myControl.IsCanceled == true)
+            if (myControl.IsCanceled)
                 return OldValue;
 
             // Return the new property value to the grid.
